@@ -2,6 +2,28 @@ using UnityEngine;
 
 public partial class InputControl
 {
+	[System.Flags]
+	public enum c
+	{
+		gtb = 1,
+		gtc = 2,
+		gte = 4,
+		gtf = 8,
+		gtg = 16,
+		bkf = 32
+	}
+
+	/// <summary>
+	/// What GetControlState gives: gsy for a missing control, else the state in bit 1 and the
+	/// previous state in bit 0.
+	/// </summary>
+	public enum b
+	{
+		gsy
+	}
+
+	public c gmp;
+
 	public int state;
 
 	public int previousState;

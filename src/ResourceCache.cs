@@ -20,7 +20,7 @@ public class ResourceCache
 
 	public ResourceCache(int size = 6)
 	{
-		entries = gc.cgt(size);
+		entries = gc.cfv<ResourceCacheEntry>(size, true);
 	}
 
 	public void Release()
@@ -31,9 +31,10 @@ public class ResourceCache
 		}
 		for (int i = 0; i < entries.Length; i++)
 		{
-			// Unlike Load, this does not check for null, so every slot is expected to hold a
-			// resource at this point.
-			entries[i].resource.cri();
+			if (entries[i].resource != null)
+			{
+				entries[i].resource.cri();
+			}
 		}
 		entries = null;
 	}

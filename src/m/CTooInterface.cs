@@ -4,8 +4,33 @@ namespace m
 {
 	public partial class CTooInterface
 	{
+		public enum c
+		{
+			gev,
+			gud,
+			gue
+		}
+
+		/// <summary>
+		/// A button's or axis's state in a set's table: 0 unbound, gto excluded by a gtc control,
+		/// then bound, bound by a gtf control, axis bound positive, axis bound negative; 6 is an
+		/// axis bound both ways.
+		/// </summary>
+		public enum a
+		{
+			gto = 1,
+			gtp,
+			gtq,
+			gtr,
+			gts
+		}
+
 		public partial class ControlSet
 		{
+			public a[] gtv;
+
+			public a[] gtu;
+
 			public int[] pressedMask;
 
 			public int[] releasedMask;
@@ -26,6 +51,10 @@ namespace m
 
 			public int[] changedIndices = new int[8];
 		}
+
+		public gk guj;
+
+		public c ejj;
 
 		public string name;
 
