@@ -259,11 +259,11 @@ namespace m
 							{
 								// An axis bound in both directions ends up with state 6, in either
 								// order of binding.
-								controlSet.gtu[axis] = ((controlSet.gtu[axis] != a.gts) ? a.gtr : (a)6);
+								controlSet.gtu[axis] = ((controlSet.gtu[axis] != a.gts && controlSet.gtu[axis] != (a)6) ? a.gtr : (a)6);
 							}
 							else
 							{
-								controlSet.gtu[axis] = ((controlSet.gtu[axis] != a.gtr) ? a.gts : (a)6);
+								controlSet.gtu[axis] = ((controlSet.gtu[axis] != a.gtr && controlSet.gtu[axis] != (a)6) ? a.gts : (a)6);
 							}
 						}
 					}
