@@ -31,25 +31,25 @@ namespace m
 
 			public a[] gtu;
 
-			public int[] pressedMask;
+			public int[] activeMask;
 
-			public int[] releasedMask;
+			public int[] nonExclusiveMask;
 
 			public int[] heldMask;
 
 			public long axisActive;
 
-			public long axisMask;
+			public long axisMoved;
 
 			public long buttonActive;
 
-			public long buttonPressed;
+			public long buttonHeld;
 
-			public long buttonReleased;
+			public long buttonNonExclusive;
 
-			public int changedCount;
+			public int exclusiveKeyCount;
 
-			public int[] changedIndices = new int[8];
+			public int[] exclusiveKeys = new int[8];
 		}
 
 		public gk guj;
@@ -162,21 +162,21 @@ namespace m
 						gc.cgg(set.gtu);
 					}
 				}
-				if (set.pressedMask == null)
+				if (set.activeMask == null)
 				{
 					// One int of mask per 32 buttons, rounded up: 320 buttons need 10 ints and 20
 					// buttons need 1.
-					set.pressedMask = new int[(buttonStates.Length + 31) / 32];
-					set.heldMask = new int[set.pressedMask.Length];
-					set.releasedMask = new int[set.pressedMask.Length];
+					set.activeMask = new int[(buttonStates.Length + 31) / 32];
+					set.heldMask = new int[set.activeMask.Length];
+					set.nonExclusiveMask = new int[set.activeMask.Length];
 					set.gtv = new a[buttonStates.Length];
 				}
 				else
 				{
 					gc.cgg(set.gtv);
 				}
-				set.changedCount = 0;
-				gc.cga(set.changedIndices, -1, -1);
+				set.exclusiveKeyCount = 0;
+				gc.cga(set.exclusiveKeys, -1, -1);
 			}
 			for (int j = 0; j < controls.Length; j++)
 			{
@@ -216,9 +216,9 @@ namespace m
 							{
 								controlSet.gtv[button] = a.gtq;
 							}
-							// changedIndices holds only 8 entries, so more than 8 gtf keys in one
+							// exclusiveKeys holds only 8 entries, so more than 8 gtf keys in one
 							// set would overflow it.
-							controlSet.changedIndices[controlSet.changedCount++] = button;
+							controlSet.exclusiveKeys[controlSet.exclusiveKeyCount++] = button;
 						}
 						else if (controlSet.gtv[button] == a.gtq)
 						{
@@ -424,11 +424,11 @@ namespace m
 			for (int i = 0; i < sets.Length; i++)
 			{
 				ControlSet set = sets[i];
-				gc.cgg(set.pressedMask);
+				gc.cgg(set.activeMask);
 				gc.cgg(set.heldMask);
-				gc.cgg(set.releasedMask);
-				set.axisActive = (set.axisMask = 0L);
-				set.buttonActive = (set.buttonPressed = (set.buttonReleased = 0L));
+				gc.cgg(set.nonExclusiveMask);
+				set.axisActive = (set.axisMoved = 0L);
+				set.buttonActive = (set.buttonHeld = (set.buttonNonExclusive = 0L));
 			}
 			hasActiveInput = false;
 			// Keyboard interfaces have too many buttons for a long, so they use int-array masks.
@@ -463,19 +463,19 @@ namespace m
 								set.buttonActive |= 1L << j;
 								if (set.gtv[j] != a.gtq)
 								{
-									set.buttonReleased |= 1L << j;
+									set.buttonNonExclusive |= 1L << j;
 								}
 							}
-							set.buttonPressed |= 1L << j;
+							set.buttonHeld |= 1L << j;
 						}
 						else
 						{
 							if (set.gtv[j] != a.gto)
 							{
-								set.pressedMask[j >> 5] |= 1 << (j & 0x1F);
+								set.activeMask[j >> 5] |= 1 << (j & 0x1F);
 								if (set.gtv[j] != a.gtq)
 								{
-									set.releasedMask[j >> 5] |= 1 << (j & 0x1F);
+									set.nonExclusiveMask[j >> 5] |= 1 << (j & 0x1F);
 								}
 							}
 							set.heldMask[j >> 5] |= 1 << (j & 0x1F);
@@ -500,7 +500,7 @@ namespace m
 							{
 								set.axisActive |= 1L << axis;
 							}
-							set.axisMask |= 1L << axis;
+							set.axisMoved |= 1L << axis;
 						}
 					}
 				}
@@ -528,19 +528,19 @@ namespace m
 								set.buttonActive |= 1L << j;
 								if (set.gtv[j] != a.gtq)
 								{
-									set.buttonReleased |= 1L << j;
+									set.buttonNonExclusive |= 1L << j;
 								}
 							}
-							set.buttonPressed |= 1L << j;
+							set.buttonHeld |= 1L << j;
 						}
 						else
 						{
 							if (set.gtv[j] != a.gto)
 							{
-								set.pressedMask[j >> 5] |= 1 << (j & 0x1F);
+								set.activeMask[j >> 5] |= 1 << (j & 0x1F);
 								if (set.gtv[j] != a.gtq)
 								{
-									set.releasedMask[j >> 5] |= 1 << (j & 0x1F);
+									set.nonExclusiveMask[j >> 5] |= 1 << (j & 0x1F);
 								}
 							}
 							set.heldMask[j >> 5] |= 1 << (j & 0x1F);
@@ -563,7 +563,7 @@ namespace m
 							{
 								set.axisActive |= 1L << axis;
 							}
-							set.axisMask |= 1L << axis;
+							set.axisMoved |= 1L << axis;
 						}
 					}
 				}
@@ -584,7 +584,7 @@ namespace m
 				long activeButtons = 0L;
 				// gte controls compare against every moved axis, including excluded ones. Other
 				// controls compare only against non-excluded axes.
-				long activeAxes = ((!control.HasFlag(InputControl.c.gte)) ? set.axisActive : set.axisMask);
+				long activeAxes = ((!control.HasFlag(InputControl.c.gte)) ? set.axisActive : set.axisMoved);
 				// Every bound axis must be active, unless the control is analog (gtb).
 				if (binding.axisCodes != null && !control.HasFlag(InputControl.c.gtb) && (binding.axisMask & activeAxes) != binding.axisMask)
 				{
@@ -609,7 +609,7 @@ namespace m
 				{
 					if (useLongMasks)
 					{
-						activeButtons = ((!control.HasFlag(InputControl.c.gte)) ? ((!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg)) ? set.buttonReleased : set.buttonActive) : set.buttonPressed);
+						activeButtons = ((!control.HasFlag(InputControl.c.gte)) ? ((!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg)) ? set.buttonNonExclusive : set.buttonActive) : set.buttonHeld);
 						if ((binding.keyMask64 & activeButtons) != binding.keyMask64)
 						{
 							continue;
@@ -617,7 +617,7 @@ namespace m
 					}
 					else
 					{
-						int[] masks = ((!control.HasFlag(InputControl.c.gte)) ? ((!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg)) ? set.releasedMask : set.pressedMask) : set.heldMask);
+						int[] masks = ((!control.HasFlag(InputControl.c.gte)) ? ((!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg)) ? set.nonExclusiveMask : set.activeMask) : set.heldMask);
 						if (!il.djh(binding.keyMask, masks))
 						{
 							continue;
@@ -692,9 +692,9 @@ namespace m
 					else if (!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg))
 					{
 						int heldExclusive = 0;
-						for (int c2 = 0; c2 < set.changedCount; c2++)
+						for (int exclusive = 0; exclusive < set.exclusiveKeyCount; exclusive++)
 						{
-							if (buttonStates[set.changedIndices[c2]])
+							if (buttonStates[set.exclusiveKeys[exclusive]])
 							{
 								heldExclusive++;
 							}
