@@ -630,10 +630,10 @@ namespace m
 					int axisConflicts = 0;
 					for (int axis = 0; axis < axisNames.Length; axis++)
 					{
-						// Only axes that some binding uses (table value 2 or above) count toward
+						// Only axes that some binding uses (gtp or above) count toward
 						// conflicts. An axis bound in one direction is ignored while it is pushed
 						// the other way.
-						if ((int)set.gtu[axis] < 2)
+						if (set.gtu[axis] < a.gtp)
 						{
 							continue;
 						}
@@ -674,7 +674,7 @@ namespace m
 						int buttonConflicts = 0;
 						for (int button = 0; button < buttonStates.Length; button++)
 						{
-							if ((int)set.gtv[button] >= 2 && (binding.keyMask64 & (1L << button)) == 0L && (activeButtons & (1L << button)) != 0L)
+							if (set.gtv[button] >= a.gtp && (binding.keyMask64 & (1L << button)) == 0L && (activeButtons & (1L << button)) != 0L)
 							{
 								buttonConflicts++;
 							}
