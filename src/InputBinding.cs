@@ -36,12 +36,12 @@ public class InputBinding
 
 	public void Set(KeyCode key)
 	{
-		keyCodes = new int[1] { (int)key };
+		keyCodes = new int[] { (int)key };
 	}
 
 	public void SetKeys(int key)
 	{
-		keyCodes = new int[1] { key };
+		keyCodes = new int[] { key };
 	}
 
 	public void SetAxis(int axis, bool negative)
@@ -49,6 +49,6 @@ public class InputBinding
 		// Axis codes are stored one-based and signed, so axis 0 becomes 1 and negative axis 0
 		// becomes -1. The sign then stays meaningful even for axis 0.
 		axis++;
-		axisCodes = new int[1] { (negative ? (-axis) : axis) };
+		axisCodes = new int[] { negative ? -axis : axis };
 	}
 }

@@ -32,10 +32,9 @@ public class TextureCache
 		{
 			return;
 		}
-		TextureCacheEntry[] array = entries;
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < entries.Length; i++)
 		{
-			TextureCacheEntry entry = array[i];
+			TextureCacheEntry entry = entries[i];
 			il.Free(ref entry.texture, entry.permanent);
 		}
 		entries = null;

@@ -96,7 +96,7 @@ namespace m
 			{
 			case gk.gev:
 				ejj = c.gev;
-				axisNames = new string[2] { "Mouse X", "Mouse Y" };
+				axisNames = new string[] { "Mouse X", "Mouse Y" };
 				buttonStates = new bool[7];
 				baseKey = KeyCode.Mouse0;
 				break;
@@ -259,11 +259,11 @@ namespace m
 							{
 								// An axis bound in both directions ends up with state 6, in either
 								// order of binding.
-								controlSet.gtu[axis] = ((controlSet.gtu[axis] != a.gts && controlSet.gtu[axis] != (a)6) ? a.gtr : (a)6);
+								controlSet.gtu[axis] = controlSet.gtu[axis] != a.gts && controlSet.gtu[axis] != (a)6 ? a.gtr : (a)6;
 							}
 							else
 							{
-								controlSet.gtu[axis] = ((controlSet.gtu[axis] != a.gtr && controlSet.gtu[axis] != (a)6) ? a.gts : (a)6);
+								controlSet.gtu[axis] = controlSet.gtu[axis] != a.gtr && controlSet.gtu[axis] != (a)6 ? a.gts : (a)6;
 							}
 						}
 					}
@@ -276,7 +276,7 @@ namespace m
 		/// </summary>
 		public void BindDefaultKeys()
 		{
-			KeyCode[] array = new KeyCode[14]
+			KeyCode[] defaultKeys = new KeyCode[]
 			{
 				KeyCode.Keypad8,
 				KeyCode.Keypad5,
@@ -293,15 +293,15 @@ namespace m
 				KeyCode.Return,
 				KeyCode.Space
 			};
-			for (int i = 0; i < Mathf.Min(controls.Length, array.Length); i++)
+			for (int i = 0; i < Mathf.Min(controls.Length, defaultKeys.Length); i++)
 			{
 				if (controls[i] != null)
 				{
-					controls[i].binding.Set(array[i]);
+					controls[i].binding.Set(defaultKeys[i]);
 				}
 				else
 				{
-					controls[i] = new InputControl(array[i]);
+					controls[i] = new InputControl(defaultKeys[i]);
 				}
 			}
 		}
@@ -427,8 +427,8 @@ namespace m
 				gc.cgg(set.activeMask);
 				gc.cgg(set.heldMask);
 				gc.cgg(set.nonExclusiveMask);
-				set.axisActive = (set.axisMoved = 0L);
-				set.buttonActive = (set.buttonHeld = (set.buttonNonExclusive = 0L));
+				set.axisActive = set.axisMoved = 0L;
+				set.buttonActive = set.buttonHeld = set.buttonNonExclusive = 0L;
 			}
 			hasActiveInput = false;
 			// Keyboard interfaces have too many buttons for a long, so they use int-array masks.
@@ -486,7 +486,7 @@ namespace m
 				{
 					for (int axis = 0; axis < axisNames.Length; axis++)
 					{
-						value = (axisValues[axis] = hf.ctf(axisNames[axis]));
+						value = axisValues[axis] = hf.ctf(axisNames[axis]);
 						// Values within the dead zone do not count as active. NaN is also treated
 						// as inactive here.
 						if (!(Mathf.Abs(value) > deadZone))
@@ -584,7 +584,7 @@ namespace m
 				long activeButtons = 0L;
 				// gte controls compare against every moved axis, including excluded ones. Other
 				// controls compare only against non-excluded axes.
-				long activeAxes = ((!control.HasFlag(InputControl.c.gte)) ? set.axisActive : set.axisMoved);
+				long activeAxes = control.HasFlag(InputControl.c.gte) ? set.axisMoved : set.axisActive;
 				// Every bound axis must be active, unless the control is analog (gtb).
 				if (binding.axisCodes != null && !control.HasFlag(InputControl.c.gtb) && (binding.axisMask & activeAxes) != binding.axisMask)
 				{
@@ -609,7 +609,7 @@ namespace m
 				{
 					if (useLongMasks)
 					{
-						activeButtons = ((!control.HasFlag(InputControl.c.gte)) ? ((!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg)) ? set.buttonNonExclusive : set.buttonActive) : set.buttonHeld);
+						activeButtons = control.HasFlag(InputControl.c.gte) ? set.buttonHeld : control.HasFlag(InputControl.c.gtf | InputControl.c.gtg) ? set.buttonActive : set.buttonNonExclusive;
 						if ((binding.keyMask64 & activeButtons) != binding.keyMask64)
 						{
 							continue;
@@ -617,7 +617,7 @@ namespace m
 					}
 					else
 					{
-						int[] masks = ((!control.HasFlag(InputControl.c.gte)) ? ((!control.HasFlag(InputControl.c.gtf | InputControl.c.gtg)) ? set.nonExclusiveMask : set.activeMask) : set.heldMask);
+						int[] masks = control.HasFlag(InputControl.c.gte) ? set.heldMask : control.HasFlag(InputControl.c.gtf | InputControl.c.gtg) ? set.activeMask : set.nonExclusiveMask;
 						if (!il.djh(binding.keyMask, masks))
 						{
 							continue;
@@ -648,7 +648,7 @@ namespace m
 						{
 							continue;
 						}
-						if ((binding.axisMask & (1 << axis)) == 0L && (activeAxes & (1 << axis)) != 0L)
+						if ((binding.axisMask & (1 << axis)) == 0 && (activeAxes & (1 << axis)) != 0L)
 						{
 							axisConflicts++;
 						}
@@ -725,13 +725,13 @@ namespace m
 						{
 							// A bkf analog control stays on, whatever its deflection, while a menu
 							// other than dok is open.
-							if (value <= 0f - deadZone || (control.HasFlag(InputControl.c.bkf) && CGameSys.m_Menu != gp.dok))
+							if (value <= -deadZone || (control.HasFlag(InputControl.c.bkf) && CGameSys.m_Menu != gp.dok))
 							{
 								control.state = 1;
 							}
 							control.value = 0f - value;
 						}
-						else if (value <= 0f - deadZone)
+						else if (value <= -deadZone)
 						{
 							control.state = 1;
 							control.value = 1f;
